@@ -1,5 +1,5 @@
 using System;
-using System.Data;
+using System.Data.Entity;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
