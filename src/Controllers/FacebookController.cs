@@ -138,11 +138,11 @@ namespace ElriNix.Controllers
 
         [HttpPost]
         [CanvasAuthorize(Permissions = ExtendedPermissions)]
-        public ActionResult SubmitAction(string jobId)
+        public ActionResult SubmitAction(string jobId, string submitButton)
         {
             var client = new FacebookWebClient();            
 
-            switch (jobId)
+            switch (submitButton)
             {
                 case "Apply Now":
                     dynamic parameters = client.Get("/me"); 
