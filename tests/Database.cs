@@ -1,6 +1,7 @@
 using System;
 using System.Data.Common;
 using System.IO;
+using ElriNix.Data;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -24,6 +25,16 @@ namespace ElriNix.Tests
                 command.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql"));
                 command.ExecuteNonQuery();
             }
+        }
+
+        /// <summary>Posts a job under the seeded recruiter.</summary>
+        protected static Job AddJob()
+        {
+            var db = new TWEntities();
+            var job = new Job { JobId = Guid.NewGuid(), RecruiterId = new Guid(RecruiterId), JobTitle = "Analyst", JobLongDesc = "Analyse recruiting data" };
+            db.Jobs.AddObject(job);
+            db.SaveChanges();
+            return job;
         }
     }
 }

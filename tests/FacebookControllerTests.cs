@@ -51,15 +51,6 @@ namespace ElriNix.Tests
             return ((IEnumerable)((Dictionary<string, object>)graph[edge])[userId]).Cast<Dictionary<string, object>>().ToList();
         }
 
-        private static Job AddJob()
-        {
-            var db = new TWEntities();
-            var job = new Job { JobId = Guid.NewGuid(), RecruiterId = new Guid(RecruiterId), JobTitle = "Analyst", JobLongDesc = "Analyse recruiting data" };
-            db.Jobs.AddObject(job);
-            db.SaveChanges();
-            return job;
-        }
-
         [Fact]
         public void IndexRegistersTheUserAndShowsTheirProfileFriendsAndJobs()
         {

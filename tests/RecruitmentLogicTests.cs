@@ -17,12 +17,7 @@ namespace ElriNix.Tests
             Assert.True(logic.CheckUserAlreadyExists("100001"));
             var userId = logic.GetUserIdByFacebookId("100001");
 
-            var db = new TWEntities();
-            var job = Job.CreateJob(Guid.NewGuid());
-            job.RecruiterId = new Guid(RecruiterId);
-            job.JobTitle = "Analyst";
-            db.Jobs.AddObject(job);
-            db.SaveChanges();
+            var job = AddJob();
             logic.AddRecordForJobApplication(userId, job.JobId.ToString());
 
             var application = new TWEntities().UserJobs.Single();

@@ -118,8 +118,12 @@ namespace EFSqlite
 
         private static string Table(DbExpressionBinding target)
         {
-            var set = ((DbScanExpression)target.Expression).Target;
-            return Quote(set.Table ?? set.Name);
+            return Table((DbScanExpression)target.Expression);
+        }
+
+        private static string Table(DbScanExpression scan)
+        {
+            return Quote(scan.Target.Table ?? scan.Target.Name);
         }
 
         private string From(DbExpressionBinding input)
@@ -132,13 +136,13 @@ namespace EFSqlite
             switch (e)
             {
                 case DbScanExpression scan:
-                    return "SELECT * FROM " + Quote(scan.Target.Table ?? scan.Target.Name);
+                    return "SELECT * FROM " + Table(scan);
                 case DbFilterExpression filter:
                     return $"SELECT * {From(filter.Input)} WHERE {Sql(filter.Predicate)}";
                 case DbProjectExpression project:
                     var row = (DbNewInstanceExpression)project.Projection;
                     var columns = ((RowType)row.ResultType.EdmType).Properties;
-                    return $"SELECT {List(row.Arguments.Select((a, i) => Sql(a) + " AS " + Quote(columns[i].Name)), s => s)} {From(project.Input)}";
+                    return $"SELECT {string.Join(", ", row.Arguments.Select((a, i) => Sql(a) + " AS " + Quote(columns[i].Name)))} {From(project.Input)}";
                 case DbLimitExpression limit:
                     return $"SELECT * FROM ({Sql(limit.Argument)}) LIMIT {Sql(limit.Limit)}";
                 case DbPropertyExpression property:
