@@ -70,6 +70,9 @@ namespace ElriNix.Tests
             Assert.Equal("Engineer", withoutEducation.ViewBag.Position1);
             Assert.Null(withoutEducation.ViewBag.school1);
             Assert.Equal(0, withoutEducation.ViewBag.AppUsersWhoAreFriends);
+
+            var withoutWork = (ViewResult)SignedIn("100003").Index();
+            Assert.Null(withoutWork.ViewBag.Employer1);
         }
 
         [Fact]

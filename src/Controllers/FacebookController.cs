@@ -46,6 +46,7 @@ namespace ElriNix.Controllers
             ViewBag.TimeZone = parameters.timezone;
 
             int n = 0;
+            if (parameters.work != null)
             foreach (var work in parameters.work)
             {
                 switch (n)
