@@ -1,4 +1,4 @@
--- Schema of the ElriNix database (SQLite): the tables of the model GARMEVIO and the recruiter the Facebook pages name.
+-- Schema of the ElriNix database (SQLite): the tables of the entity model Models/TWModel.edmx and the recruiter the Facebook pages name.
 CREATE TABLE Jobs (
     JobId uniqueidentifier NOT NULL PRIMARY KEY,
     RecruiterId uniqueidentifier,
