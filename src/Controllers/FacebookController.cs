@@ -14,7 +14,6 @@ namespace ElriNix.Controllers
     public class FacebookController : Controller
     {
         RecruitmentLogic logic = new RecruitmentLogic();
-        int i = 603974198;
         private const string ExtendedPermissions = "email,publish_stream,status_update,user_birthday,user_location,user_work_history,user_website,user_education_history,user_about_me,offline_access,read_friendlists,friends_about_me,friends_birthday,friends_education_history,friends_work_history,friends_interests";
         private const int Recruiterid = 603974198;
         private string currentUserId;
@@ -35,7 +34,7 @@ namespace ElriNix.Controllers
                 //register facebook user
                 logic.AddUser(currentUserId, parameters.ToString());
             } 
-            ViewBag.isRecruiterOnline = logic.IsUserARecruiter(Convert.ToInt64(603974198)) ? "true" : "false";
+            ViewBag.isRecruiterOnline = logic.IsUserARecruiter(Recruiterid) ? "true" : "false";
             
             ViewBag.ProfilePictureUrl = string.Format("http://graph.facebook.com/{0}/picture", parameters.id);
             ViewBag.Name = parameters.name;
@@ -122,7 +121,7 @@ namespace ElriNix.Controllers
             dynamic parameters = new System.Dynamic.ExpandoObject();
             parameters.appId = FacebookApplication.Current.AppId;
             parameters.message = "Join Jalrilor Recruiters for a better future ahead. Its one click away!";
-            dynamic result = client.Post("me/apprequests", parameters);
+            client.Post("me/apprequests", parameters);
         }
 
         [CanvasAuthorize(Permissions = ExtendedPermissions)]
@@ -132,7 +131,7 @@ namespace ElriNix.Controllers
             var client = new FacebookWebClient();
             dynamic parameters = new System.Dynamic.ExpandoObject();
             parameters.message = message;
-            dynamic result = client.Post("me/feed", parameters);
+            client.Post("me/feed", parameters);
 
             return RedirectToAction("Index", new { success = "True" });
         }
@@ -154,7 +153,7 @@ namespace ElriNix.Controllers
                     dynamic param = new System.Dynamic.ExpandoObject();
                     var job = logic.GetJobByJobId(jobId);
                     param.message = job.JobLongDesc;
-                    dynamic resp = client.Post("me/feed", param);
+                    client.Post("me/feed", param);
                     return RedirectToAction("Index", new { success = "True" });
 
                 default:
