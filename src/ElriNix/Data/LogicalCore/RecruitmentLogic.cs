@@ -66,10 +66,10 @@ namespace ElriNix.Data.LogicalCore
         /// </summary>
         public void AddUser(string facebookId, string facebookXml)
         {
-            long recId = Convert.ToInt64(facebookId);
+            long userFacebookId = Convert.ToInt64(facebookId);
             var user = new User();
             user.UserId = Guid.NewGuid();
-            user.FacebookId = recId;
+            user.FacebookId = userFacebookId;
             user.FacebookXML = facebookXml;
             _entities.Users.AddObject(user);
             _entities.SaveChanges();
@@ -82,8 +82,8 @@ namespace ElriNix.Data.LogicalCore
         public string GetUserIdByFacebookId(string faceBookId)
         {
             
-            long recId = Convert.ToInt64(faceBookId);
-            string guid = _entities.Users.Where(_user => _user.FacebookId == recId).Select(_user => _user.UserId).FirstOrDefault().ToString();
+            long userFacebookId = Convert.ToInt64(faceBookId);
+            string guid = _entities.Users.Where(_user => _user.FacebookId == userFacebookId).Select(_user => _user.UserId).FirstOrDefault().ToString();
             return guid;
         }
         /// <summary>
@@ -91,8 +91,8 @@ namespace ElriNix.Data.LogicalCore
         /// </summary>
         public bool CheckUserAlreadyExists(string faceBookId)
         {
-            long recId = Convert.ToInt64(faceBookId);
-            var user = _entities.Users.Where(_user => _user.FacebookId == recId).FirstOrDefault();
+            long userFacebookId = Convert.ToInt64(faceBookId);
+            var user = _entities.Users.Where(_user => _user.FacebookId == userFacebookId).FirstOrDefault();
             string guid = user == null ? "" : user.UserId.ToString();
 
             return guid.Length > 1 ? true : false;
